@@ -114,6 +114,7 @@ namespace DataBurner
             // and the SDK thread does not wait for it. m_SyncContext must already hold that
             // context when the first event fires; while it is still null, this call throws.
             m_SyncContext.Post(Burn_CallbackDone, strError);
+            m_SyncContext.Post(Burn_CallbackLog, strError != StringTable.GetString9() ? strError : AppContext.GetInstance().GetText(StringTable.GetString106()));
         }
 
         private void Burn_CallbackBurnFileWrap(object sender, FoxSDK.BurnFileEventArgs e)
@@ -122,6 +123,7 @@ namespace DataBurner
             // Posted rather than invoked, so per-file notices never block the burner. The status
             // text may therefore lag a little behind the file actually being written.
             m_SyncContext.Post(Burn_CallbackProcess, strFileName);
+            m_SyncContext.Post(Burn_CallbackLog, string.Format(AppContext.GetInstance().GetText(StringTable.GetString104()), strFileName));
         }
 
         private void Burn_CallbackProcessWrap(object sender, FoxSDK.ProcessEventArgs e)
@@ -144,6 +146,39 @@ namespace DataBurner
             tupleProgress.Weight = nImageSize;
 
             m_SyncContext.Post(Burn_CallbackProcessProgress, tupleProgress);
+        }
+
+        /// <summary>
+        /// Progress that arrives after the burn has ended or been cancelled is dropped, so it cannot
+        /// refill the bars that the end emptied.
+        /// </summary>
+        private void Burn_CallbackProcessProgress(Object o)
+        {
+            if (m_eBurnState != BurnState.Burning)
+            {
+                return;
+            }
+
+            SizeInfo tupleProgress = (SizeInfo)o;
+            m_nBurnedSize = (long)tupleProgress.Scale;
+            ms_progress_file.Value = Math.Max(0, Math.Min(100, tupleProgress.Slot));
+            updateProgress(tupleProgress.Flags);
+            string strFormat = AppContext.GetInstance().GetText(StringTable.GetString33());
+            ms_status_size.Text = string.Format(strFormat, tupleProgress.Flags, m_nBurnedSize / (1024.0 * 1024.0), tupleProgress.Weight / (1024.0 * 1024.0), tupleProgress.Slot);
+        }
+
+        /// <summary>
+        /// The total bar shows the percent. Zero or below, as after a cancel, empties both bars.
+        /// </summary>
+        private void updateProgress(int nPercent)
+        {
+            if (nPercent <= 0)
+            {
+                nPercent = 0;
+                ms_progress_file.Value = 0;
+            }
+
+            ms_progress_total.Value = Math.Min(nPercent, 100);
         }
 
         private void Burn_CallbackStartVerifyWrap(object sender, System.EventArgs e)
@@ -304,6 +339,27 @@ namespace DataBurner
         }
 
         /// <summary>
+        /// Image 0 goes to the help menu itself, and images 1 to 13 to its items in order.
+        /// </summary>
+        private void updateEraseCDMenuIcons(ImageList imageList)
+        {
+            this.ms_menu_help.Image = imageList.Images[0];
+            this.ms_menu_item_help_1.Image = imageList.Images[1];
+            this.ms_menu_item_help_2.Image = imageList.Images[2];
+            this.ms_menu_item_help_3.Image = imageList.Images[3];
+            this.ms_menu_item_help_4.Image = imageList.Images[4];
+            this.ms_menu_item_help_5.Image = imageList.Images[5];
+            this.ms_menu_item_help_6.Image = imageList.Images[6];
+            this.ms_menu_item_help_7.Image = imageList.Images[7];
+            this.ms_menu_item_help_8.Image = imageList.Images[8];
+            this.ms_menu_item_help_9.Image = imageList.Images[9];
+            this.ms_menu_item_help_10.Image = imageList.Images[10];
+            this.ms_menu_item_help_11.Image = imageList.Images[11];
+            this.ms_menu_item_help_12.Image = imageList.Images[12];
+            this.ms_menu_item_help_13.Image = imageList.Images[13];
+        }
+
+        /// <summary>
         /// Size 1 and 2 pick small and medium. Every other value, including 0 and 3, falls through
         /// to the large 64x64 set.
         /// </summary>
@@ -367,6 +423,57 @@ namespace DataBurner
             this.context_remove_files.Image = imageList.Images[5];
             this.context_clear_files.Image = imageList.Images[6];
             this.context_add_folder.Image = imageList.Images[7];
+        }
+
+        /// <summary>
+        /// 96 dpi picks size 1, 144 size 2, and 192 or more size 3, for the menus, the toolbar and
+        /// the popup menu alike.
+        /// </summary>
+        private void updateIconsForDpi()
+        {
+            float fDpi;
+            using (Graphics graphics = CreateGraphics())
+            {
+                fDpi = graphics.DpiX;
+            }
+
+            int nSize = 1;
+            if (fDpi >= 192)
+            {
+                nSize = 3;
+            }
+            else if (fDpi >= 144)
+            {
+                nSize = 2;
+            }
+
+            updateCaptions(nSize);
+            updateToolbarIcons(nSize);
+            updatePopupMenuIcons(nSize);
+        }
+
+        /// <summary>
+        /// The context is taken here, on the UI thread, before Init wires the burner events that
+        /// post to it. m_bFirst lets the first paint run the start-up checks.
+        /// </summary>
+        private void FormMain_Load(object sender, EventArgs e)
+        {
+            m_SyncContext = SynchronizationContext.Current;
+            m_strTitle = AppContext.GetInstance().GetProductTitle();
+            this.Text = m_strTitle;
+            languageChange();
+            updateIconsForDpi();
+
+            if (AppContext.GetInstance().IsBurnLogEnabled())
+            {
+                m_logFile = new StreamWriter(AppContext.GetInstance().GetLogFilePath(), true);
+                m_logFile.AutoFlush = true;
+            }
+
+            Init();
+            updateImportedFileList();
+            updateImportedFileListView();
+            m_bFirst = true;
         }
 
         /// <summary>
@@ -1170,6 +1277,64 @@ namespace DataBurner
             addTreeNode(list_root, tn0);
         }
 
+        private void rebuildProjectTree(ProjectFolder root, string rootName)
+        {
+            this.treeview_virtual_path.Nodes.Clear();
+            addTreeNode(root, this.treeview_virtual_path.Nodes.Add(rootName));
+        }
+
+        /// <summary>
+        /// The list shows the folders, then the files, of the folder selected in the tree. The root
+        /// node has no Tag, so it and no selection both show the root. Each item's Tag is the
+        /// entry's Id, which remove and double-click look up.
+        /// </summary>
+        private void updateImportedFileListView()
+        {
+            ProjectFolder folder = m_vOptions.project.Root;
+            TreeNode node = this.treeview_virtual_path.SelectedNode;
+            if (node != null && node.Tag != null)
+            {
+                folder = m_vOptions.FindFolderById(node.Tag as string, m_vOptions.project.Root) ?? folder;
+            }
+
+            tab1_imported_file_list.BeginUpdate();
+            tab1_imported_file_list.Items.Clear();
+            foreach (ProjectFolder list_0 in folder.Folders)
+            {
+                ListViewItem item = tab1_imported_file_list.Items.Add(list_0.Name, 0);
+                item.SubItems.Add(string.Format(StringTable.GetString11(), getFolderSize(list_0)));
+                item.Tag = list_0.Id;
+            }
+
+            foreach (ProjectFile file in folder.Files)
+            {
+                ListViewItem item = tab1_imported_file_list.Items.Add(System.IO.Path.GetFileName(file.Path), 1);
+                item.SubItems.Add(string.Format(StringTable.GetString11(), new FileInfo(file.Path).Length));
+                item.Tag = file.Id;
+            }
+
+            tab1_imported_file_list.EndUpdate();
+        }
+
+        /// <summary>
+        /// The bytes of every file below the folder, read from disk.
+        /// </summary>
+        private long getFolderSize(ProjectFolder folder)
+        {
+            long nSize = 0;
+            foreach (ProjectFile file in folder.Files)
+            {
+                nSize += new FileInfo(file.Path).Length;
+            }
+
+            foreach (ProjectFolder list_0 in folder.Folders)
+            {
+                nSize += getFolderSize(list_0);
+            }
+
+            return nSize;
+        }
+
         private void handleRequestAppendToTree(string Path)
         {
             TreeNode parent_node = this.treeview_virtual_path.SelectedNode;
@@ -1363,6 +1528,182 @@ namespace DataBurner
             BurnForm(false);
         }
 
+        /// <summary>
+        /// Refused while burning, for an expired trial, over capacity, and for a disc of the wrong
+        /// family or an image with too little free space. The project tree then goes into a new
+        /// burner project at the same virtual paths, and the burn starts. Any step the burner
+        /// refuses shows its error and leaves the form idle.
+        /// </summary>
+        private void handleRequestBurn()
+        {
+            if (m_eBurnState == BurnState.Burning || checkLicenseEnableDisable())
+            {
+                return;
+            }
+
+            if (isOverCapacity())
+            {
+                AppContext.GetInstance().ShowMessage(getCapacityMessage());
+                return;
+            }
+
+            if (m_vOptions.importSource == EditionKind.Disc)
+            {
+                if (!isMediumMatching())
+                {
+                    AppContext.GetInstance().ShowMessage(getMediaTypeMessage());
+                    return;
+                }
+            }
+            else if (!isFreeSpaceEnough())
+            {
+                AppContext.GetInstance().ShowMessage(getRequiredSizeMessage());
+                return;
+            }
+
+            bool bResult = m_vBurner.CreateProject(getCurrentAreaType()) && addFolderToBurner(m_vOptions.project.Root, StringTable.GetString10());
+            if (bResult && m_vOptions.importSource == EditionKind.ImageFile)
+            {
+                bResult = m_vBurner.SetImageFilePath(text_source_directory.Text);
+            }
+
+            if (bResult)
+            {
+                m_eBurnState = BurnState.Burning;
+                BurnForm(true);
+                timer_main.Interval = 500;
+                timer_main.Start();
+                bResult = m_vBurner.Burn();
+            }
+
+            if (!bResult)
+            {
+                m_vBurner.ShowLastError();
+                m_eBurnState = BurnState.Idle;
+                BurnForm(false);
+            }
+        }
+
+        /// <summary>
+        /// strPath is the folder's virtual path, ending with the separator: files go into it, and
+        /// each subfolder is created in it before its own content.
+        /// </summary>
+        private bool addFolderToBurner(ProjectFolder folder, string strPath)
+        {
+            foreach (ProjectFile file in folder.Files)
+            {
+                if (!m_vBurner.AddFile(file.Path, strPath, System.IO.Path.GetDirectoryName(file.Path)))
+                {
+                    return false;
+                }
+            }
+
+            foreach (ProjectFolder list_0 in folder.Folders)
+            {
+                if (!m_vBurner.CreateDirectory(list_0.Name, strPath) || !addFolderToBurner(list_0, strPath + list_0.Name + StringTable.GetString10()))
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Returns 0 once the burner has taken the abort. The form is then idle, so the done event
+        /// that follows only resets the progress. ErrorCode30000 means no burn was running, and
+        /// ErrorCode30001 that the burner refused the abort.
+        /// </summary>
+        private int requestCancelBurn()
+        {
+            if (m_eBurnState != BurnState.Burning)
+            {
+                return ErrorCodes.ErrorCode30000;
+            }
+
+            if (!m_vBurner.Abort())
+            {
+                return ErrorCodes.ErrorCode30001;
+            }
+
+            m_eBurnState = BurnState.Idle;
+            return 0;
+        }
+
+        private void handleCancelFailed()
+        {
+            if (!m_vBurner.ShowLastError())
+            {
+                AppContext.GetInstance().ShowMessage(AppContext.GetInstance().GetText(StringTable.GetString32()));
+            }
+        }
+
+        /// <summary>
+        /// label_status blinks while a burn runs. Once idle, the timer stops and the label stays
+        /// shown.
+        /// </summary>
+        private void handleTimerTick()
+        {
+            if (m_eBurnState == BurnState.Burning)
+            {
+                m_bBlink = !m_bBlink;
+                label_status.Visible = m_bBlink;
+            }
+            else
+            {
+                timer_main.Stop();
+                label_status.Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// One action for the toolbar and the Tools menu: burn when idle, cancel while burning.
+        /// </summary>
+        private void handleRequestToolAction()
+        {
+            if (m_eBurnState == BurnState.Burning)
+            {
+                handleRequestCancelBurn();
+            }
+            else
+            {
+                handleRequestBurn();
+            }
+        }
+
+        /// <summary>
+        /// Shows the selected drive's medium: its family by the medium groups, the used and free MB,
+        /// and whether it can be erased. The image writer holds no disc.
+        /// </summary>
+        private void handleRequestDiscAction()
+        {
+            if (m_vOptions.importSource == EditionKind.ImageFile)
+            {
+                AppContext.GetInstance().ShowMessage(AppContext.GetInstance().GetText(StringTable.GetString27()));
+                return;
+            }
+
+            string strMedia = StringTable.GetString9();
+            if (m_vBurner.IsMediumGroupOne())
+            {
+                strMedia = StringTable.GetString156();
+            }
+            else if (m_vBurner.IsMediumGroupTwo())
+            {
+                strMedia = StringTable.GetString157();
+            }
+            else if (m_vBurner.IsMediumGroupThree())
+            {
+                strMedia = StringTable.GetString158();
+            }
+
+            double dUsed = m_vBurner.GetUsedSize() / (1024.0 * 1024.0);
+            double dFree = m_vBurner.GetFreeSize(cbox_device_list.SelectedIndex) / (1024.0 * 1024.0);
+            string strErasable = AppContext.GetInstance().GetText(m_vBurner.IsErasableMedium() ? StringTable.GetString28() : StringTable.GetString29());
+            string strFormat = AppContext.GetInstance().GetText(StringTable.GetString26());
+            AppContext.GetInstance().ShowMessage(string.Format(strFormat, strMedia, dUsed, dFree, strErasable));
+        }
+
         private void handleRequsetSettings()
         {
             FormSettings form_settings = new FormSettings();
@@ -1382,6 +1723,82 @@ namespace DataBurner
         {
             AppContext.GetInstance().ShowPurchasePage();
             return 0;
+        }
+
+        /// <summary>
+        /// The licence dialog: the registration state or the trial days left, a key box whose key
+        /// goes to the licence server, and a button for the purchase page.
+        /// </summary>
+        private void handleRequestLicenseDialog()
+        {
+            AppContext app = AppContext.GetInstance();
+            string strState = app.GetText(StringTable.GetString15());
+            if (!app.IsRegistered())
+            {
+                strState = app.IsTrialExpired() ? app.GetText(StringTable.GetString170()) : string.Format(app.GetText(StringTable.GetString16()), app.GetTrialDaysLeft());
+            }
+
+            Form form_license = new Form();
+            Label label_state = new Label();
+            Label label_key = new Label();
+            TextBox text_key = new TextBox();
+            Button btn_register = new Button();
+            Button btn_buy = new Button();
+            Button btn_close = new Button();
+            label_state.SetBounds(12, 12, 336, 20);
+            label_state.Text = strState;
+            label_key.SetBounds(12, 40, 336, 20);
+            label_key.Text = app.GetText(StringTable.GetString17());
+            text_key.SetBounds(12, 62, 336, 20);
+            btn_register.SetBounds(12, 96, 104, 26);
+            btn_register.Text = app.GetText(StringTable.GetString18());
+            btn_buy.SetBounds(128, 96, 104, 26);
+            btn_buy.Text = app.GetText(StringTable.GetString19());
+            btn_close.SetBounds(244, 96, 104, 26);
+            btn_close.Text = app.GetText(StringTable.GetString34());
+            btn_close.DialogResult = DialogResult.Cancel;
+            btn_register.Click += delegate
+            {
+                if (app.RegisterKey(text_key.Text))
+                {
+                    app.ShowMessage(app.GetText(StringTable.GetString21()));
+                    form_license.Close();
+                }
+                else
+                {
+                    app.ShowMessage(app.GetText(StringTable.GetString20()));
+                }
+            };
+            btn_buy.Click += delegate { handleRequestPurchase(); };
+
+            form_license.Controls.AddRange(new Control[] { label_state, label_key, text_key, btn_register, btn_buy, btn_close });
+            form_license.Text = m_strTitle;
+            form_license.ClientSize = new Size(360, 134);
+            form_license.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form_license.StartPosition = FormStartPosition.CenterParent;
+            form_license.MaximizeBox = false;
+            form_license.MinimizeBox = false;
+            form_license.AcceptButton = btn_register;
+            form_license.CancelButton = btn_close;
+            form_license.ShowDialog(this);
+            form_license.Dispose();
+        }
+
+        /// <summary>
+        /// Confirms the held licence with the server under a wait cursor. When the user asked, a
+        /// message says how it went.
+        /// </summary>
+        private void StartBusyTask(bool userAsked)
+        {
+            Cursor = Cursors.WaitCursor;
+            bool bConfirmed = AppContext.GetInstance().ConfirmLicense();
+            Cursor = Cursors.Default;
+
+            if (userAsked)
+            {
+                string strKey = bConfirmed ? StringTable.GetString24() : StringTable.GetString25();
+                AppContext.GetInstance().ShowMessage(AppContext.GetInstance().GetText(strKey));
+            }
         }
 
         /// <summary>
@@ -1443,6 +1860,25 @@ namespace DataBurner
             return false;
         }
 
+        /// <summary>
+        /// During a burn the user is asked first. A no, or an abort that the burner refuses, keeps
+        /// the form open.
+        /// </summary>
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (m_eBurnState == BurnState.Burning)
+            {
+                string strMessage = AppContext.GetInstance().GetText(StringTable.GetString31());
+                if (MessageBox.Show(strMessage, m_strTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes || requestCancelBurn() != 0)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+            }
+
+            Burn_ClearCallback();
+        }
+
         private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             // The log is flushed and closed once, then set to null so that a late log callback
@@ -1501,6 +1937,15 @@ namespace DataBurner
         private void FormMain_DpiChanged(object sender, DpiChangedEventArgs e)
         {
             updateIconsForDpi();
+        }
+
+        /// <summary>
+        /// Mono's forms have no DpiChanged event, and a method that names it fails to load there, so
+        /// the subscription stands alone and runs only where the event exists.
+        /// </summary>
+        private void subscribeDpiChanged()
+        {
+            this.DpiChanged += new System.Windows.Forms.DpiChangedEventHandler(this.FormMain_DpiChanged);
         }
 
         private void radio_dvd_5_Click(object sender, EventArgs e)
@@ -3038,7 +3483,10 @@ namespace DataBurner
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormMain_FormClosed);
             this.Load += new System.EventHandler(this.FormMain_Load);
-            this.DpiChanged += new System.Windows.Forms.DpiChangedEventHandler(this.FormMain_DpiChanged);
+            if (typeof(Form).GetEvent(StringTable.GetString50()) != null)
+            {
+                subscribeDpiChanged();
+            }
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.FormMain_Paint);
             this.gbox_options.ResumeLayout(false);
             this.gbox_options.PerformLayout();

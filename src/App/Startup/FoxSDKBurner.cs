@@ -591,6 +591,41 @@ namespace App.Startup
             return 0;
         }
 
+        /// <summary>
+        /// Like AddFile, an unknown folder id falls back to the root. The directory becomes a folder
+        /// of its own name, filled from disk.
+        /// </summary>
+        public int AddFolder(string folderId, string directoryPath)
+        {
+            ProjectFolder folder = FindFolderById(folderId, project.RootFolder);
+            if (folder == null)
+            {
+                folder = project.RootFolder;
+            }
+            folder.Folders.Add(createFolderFromDisk(directoryPath));
+            return 0;
+        }
+
+        /// <summary>
+        /// The directory's files become project files, and its subdirectories folders, recursively.
+        /// </summary>
+        private ProjectFolder createFolderFromDisk(string directoryPath)
+        {
+            ProjectFolder folder = new ProjectFolder();
+            folder.Name = new System.IO.DirectoryInfo(directoryPath).Name;
+            foreach (string path in System.IO.Directory.GetFiles(directoryPath))
+            {
+                ProjectFile file = new ProjectFile();
+                file.Path = path;
+                folder.Files.Add(file);
+            }
+            foreach (string path in System.IO.Directory.GetDirectories(directoryPath))
+            {
+                folder.Folders.Add(createFolderFromDisk(path));
+            }
+            return folder;
+        }
+
         public int RemoveRootFile(string id)
         {
             ProjectFolder root = project.RootFolder;

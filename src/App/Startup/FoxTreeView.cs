@@ -10,6 +10,8 @@ namespace App.Startup
     {
         public ProjectFolder RootFolder;
 
+        public ProjectFolder Root { get { return RootFolder; } }
+
         public ProjectRoot()
         {
             RootFolder = new ProjectFolder();
