@@ -56,6 +56,7 @@ namespace StringResources
         public static string GetString48() { return "ckbBurnLog"; }
         public static string GetString49() { return "FormSettings"; }
         public static string GetString50() { return "DpiChanged"; }
+        public static string GetString51() { return "BROWSER"; }
         public static string GetString84() { return ""; }
         public static string GetString85() { return "English"; }
         public static string GetString86() { return " - "; }

@@ -299,9 +299,21 @@ namespace App.Startup
             return true;
         }
 
+        /// <summary>
+        /// The page opens in the browser that BROWSER names, where it is set (Mono has no shell to
+        /// open an address with), else through the shell.
+        /// </summary>
         private void openPage(string page)
         {
-            Process.Start(m_settings.SiteAddress + page);
+            string browser = Environment.GetEnvironmentVariable(StringTable.GetString51());
+            if (string.IsNullOrEmpty(browser))
+            {
+                Process.Start(m_settings.SiteAddress + page);
+            }
+            else
+            {
+                Process.Start(browser, m_settings.SiteAddress + page);
+            }
         }
 
         private void openHelpPage(int number)
