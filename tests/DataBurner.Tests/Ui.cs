@@ -115,6 +115,33 @@ namespace DataBurner.Tests
         }
 
         /// <summary>
+        /// A new empty folder for a test's files, apart from the settings.
+        /// </summary>
+        public static string NewFolder()
+        {
+            return Path.Combine(Path.GetTempPath(), "databurner-data-" + Guid.NewGuid().ToString("N"));
+        }
+
+        /// <summary>
+        /// Adds two files and a folder holding a subfolder to the project, as the add handlers do
+        /// after their dialogs: data/a.bin and data/b.bin of sizeA and sizeB bytes, and data/dir
+        /// holding c.txt and sub/d.txt. Returns the data folder.
+        /// </summary>
+        public static string AddProject(FormMain form, long sizeA, long sizeB)
+        {
+            string data = NewFolder();
+            Call(form, "handleRequestAppendToTree", MakeFile(data, "a.bin", sizeA));
+            Call(form, "handleRequestAppendToTree", MakeFile(data, "b.bin", sizeB));
+            string dir = Path.Combine(data, "dir");
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            File.WriteAllText(Path.Combine(dir, "c.txt"), "see");
+            File.WriteAllText(Path.Combine(dir, "sub", "d.txt"), "deep");
+            Call(form, "createFolderImportedFileList", dir);
+            Call(form, "updateIsoSize");
+            return data;
+        }
+
+        /// <summary>
         /// A file of the given size in a new folder of its own: sparse, so a large one costs nothing.
         /// </summary>
         public static string MakeFile(string folder, string name, long size)
