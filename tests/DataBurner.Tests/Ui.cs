@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DataBurner;
 using Xunit;
+using App.Startup;
 using AppContext = App.Startup.AppContext;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -38,11 +39,16 @@ namespace DataBurner.Tests
 
         /// <summary>
         /// Opens FormMain as Program does, through its load and first paint (whose licence dialog
-        /// is closed, its text added to dialogs where given).
+        /// is closed, its text added to dialogs where given), after settings has changed the
+        /// fresh settings.
         /// </summary>
-        public static FormMain Open(List<string> dialogs = null)
+        public static FormMain Open(List<string> dialogs = null, Action<AppSettings> settings = null)
         {
-            Fresh();
+            AppContext app = Fresh();
+            if (settings != null)
+            {
+                settings(app.GetSettings());
+            }
             FormMain form = new FormMain();
             List<string> texts = Dialogs(() =>
             {
@@ -91,6 +97,18 @@ namespace DataBurner.Tests
                 timer.Dispose();
             }
             return texts;
+        }
+
+        /// <summary>
+        /// Presses Burn and waits until the form is idle again. Returns the messages shown.
+        /// </summary>
+        public static List<string> Burn(FormMain form)
+        {
+            return Dialogs(() =>
+            {
+                Call(form, "handleRequestBurn");
+                PumpUntil(() => Get<BurnState>(form, "m_eBurnState") == BurnState.Idle);
+            });
         }
 
         public static void PumpUntil(Func<bool> done)
