@@ -1862,14 +1862,15 @@ namespace DataBurner
 
         /// <summary>
         /// During a burn the user is asked first. A no, or an abort that the burner refuses, keeps
-        /// the form open.
+        /// the form open; a burn that ended while the question was open (ErrorCode30000) needs no
+        /// abort.
         /// </summary>
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (m_eBurnState == BurnState.Burning)
             {
                 string strMessage = AppContext.GetInstance().GetText(StringTable.GetString31());
-                if (MessageBox.Show(strMessage, m_strTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes || requestCancelBurn() != 0)
+                if (MessageBox.Show(strMessage, m_strTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes || requestCancelBurn() == ErrorCodes.ErrorCode30001)
                 {
                     e.Cancel = true;
                     return;
