@@ -1308,7 +1308,7 @@ namespace DataBurner
 
             foreach (ProjectFile file in folder.Files)
             {
-                ListViewItem item = tab1_imported_file_list.Items.Add(System.IO.Path.GetFileName(file.Path), 1);
+                ListViewItem item = tab1_imported_file_list.Items.Add(Path.GetFileName(file.Path), 1);
                 item.SubItems.Add(string.Format(StringTable.GetString11(), new FileInfo(file.Path).Length));
                 item.Tag = file.Id;
             }
@@ -1592,7 +1592,7 @@ namespace DataBurner
         {
             foreach (ProjectFile file in folder.Files)
             {
-                if (!m_vBurner.AddFile(file.Path, strPath, System.IO.Path.GetDirectoryName(file.Path)))
+                if (!m_vBurner.AddFile(file.Path, strPath, Path.GetDirectoryName(file.Path)))
                 {
                     return false;
                 }
