@@ -287,16 +287,15 @@ namespace App.Startup
             {
                 return false;
             }
-            string key = m_settings.LicenseKey;
+            if (RegisterKey(m_settings.LicenseKey))
+            {
+                return true;
+            }
             m_settings.LicenseKey = StringTable.GetString9();
             m_settings.LicenseEnd = DateTime.MinValue;
             m_settings.UpdatesEnd = DateTime.MinValue;
-            if (!RegisterKey(key))
-            {
-                SaveSettings();
-                return false;
-            }
-            return true;
+            SaveSettings();
+            return false;
         }
 
         /// <summary>
