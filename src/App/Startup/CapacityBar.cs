@@ -25,7 +25,9 @@ namespace App.Startup
 
         /// <summary>
         /// Paired getters and setters: each value setter calls Invalidate so the bar repaints with
-        /// the new value, while the text setters rely on the label redrawing itself.
+        /// the new value. The mark and end text setters call it too, so the paint places the
+        /// resized label again; the start text stays at the left edge and relies on the label
+        /// redrawing itself.
         /// </summary>
         public int GetSecondLimit()
         {
@@ -100,6 +102,7 @@ namespace App.Startup
         public void SetFirstMarkText(string value)
         {
             LeftUserText.Text = value;
+            Invalidate();
         }
 
         public string GetSecondMarkText()
@@ -110,6 +113,7 @@ namespace App.Startup
         public void SetSecondMarkText(string value)
         {
             MiddleUserText.Text = value;
+            Invalidate();
         }
 
         public string GetEndText()
@@ -120,6 +124,7 @@ namespace App.Startup
         public void SetEndText(string value)
         {
             RightUserText.Text = value;
+            Invalidate();
         }
 
         /// <summary>
@@ -221,6 +226,8 @@ namespace App.Startup
             g.DrawLine(pen, new System.Drawing.Point(left + num, top), new System.Drawing.Point(left + num, top + height));
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
             g.DrawLine(pen, new System.Drawing.Point(left + num2, top), new System.Drawing.Point(left + num2, top + height));
+            pen.Dispose();
+            brush.Dispose();
         }
 
         private void DrawMaxPerPanel(int per, System.Drawing.Rectangle rect, System.Drawing.Graphics g)
@@ -240,6 +247,7 @@ namespace App.Startup
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.LightGreen);
             System.Drawing.Rectangle rect2 = new System.Drawing.Rectangle(left + m_margin, top + m_margin, num2, height - m_margin * 2);
             g.FillRectangle(brush, rect2);
+            brush.Dispose();
         }
 
         private void DrawOnePerPanel(int per, System.Drawing.Rectangle rect, System.Drawing.Graphics g)
@@ -260,6 +268,7 @@ namespace App.Startup
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.LightYellow);
             System.Drawing.Rectangle rect2 = new System.Drawing.Rectangle(left + num + m_margin, top + m_margin, num3, height - m_margin * 2);
             g.FillRectangle(brush, rect2);
+            brush.Dispose();
         }
 
         private void DrawTwePerPanel(int per, System.Drawing.Rectangle rect, System.Drawing.Graphics g)
@@ -285,6 +294,7 @@ namespace App.Startup
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Red);
             System.Drawing.Rectangle rect2 = new System.Drawing.Rectangle(left + num + m_margin, top + m_margin, num2, height - m_margin * 2);
             g.FillRectangle(brush, rect2);
+            brush.Dispose();
         }
 
         private void DrawMinPerPanel(int per, System.Drawing.Rectangle rect, System.Drawing.Graphics g)
@@ -305,6 +315,7 @@ namespace App.Startup
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Gray);
             System.Drawing.Rectangle rect2 = new System.Drawing.Rectangle(left + m_margin, top + m_margin, num, height - m_margin * 2);
             g.FillRectangle(brush, rect2);
+            brush.Dispose();
         }
 
         /// <summary>

@@ -78,6 +78,7 @@ namespace App.Startup
             if (projectCreated)
             {
                 burner.DeleteProject();
+                projectCreated = false;
             }
         }
 
