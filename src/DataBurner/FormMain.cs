@@ -16,7 +16,7 @@ namespace DataBurner
         private string m_strTitle = StringTable.GetString9();
         private BurnerController m_vBurner = new BurnerController();
         private Queue<string> m_qImportedFolders = new Queue<string>();
-        private ProjectManager m_vOptions = new ProjectManager();
+        private ProjectManager m_vProject = new ProjectManager();
         private string m_strMakeISOAlphanumName = StringTable.GetString9();
 
         public FormMain() : base()
@@ -531,7 +531,7 @@ namespace DataBurner
         {
             // Only Disc and ImageFile change the visibility. For any other source the controls
             // keep their previous state.
-            EditionKind eMode = m_vOptions.importSource;
+            EditionKind eMode = m_vProject.burnTarget;
 
             if (eMode == EditionKind.Disc)
             {
@@ -657,14 +657,14 @@ namespace DataBurner
             }
 
             // Both refreshes run even when no device was found, so the target controls match the
-            // current import source.
+            // current burn target.
             updateDeviceCombo();
             updateCaptionAreaCombo();
         }
 
         private void updateCaptionAreaCombo()
         {
-            EditionKind eDevice = m_vOptions.importSource;
+            EditionKind eDevice = m_vProject.burnTarget;
             
             if (eDevice == EditionKind.Disc || eDevice == EditionKind.ImageFile)
             {
@@ -684,7 +684,7 @@ namespace DataBurner
 
                 // The project kind is set directly as well, because the change event does not fire
                 // when the index was already 1.
-                m_vOptions.SetProjectKind(MediaKind.Dvd);
+                m_vProject.SetProjectKind(MediaKind.Dvd);
             }
         }
 
@@ -696,7 +696,7 @@ namespace DataBurner
         {
             int nAreaType = cbox_burning_area_list.SelectedIndex;
 
-            EditionKind eDevice = m_vOptions.importSource;
+            EditionKind eDevice = m_vProject.burnTarget;
 
             if (eDevice == EditionKind.Disc || eDevice == EditionKind.ImageFile)
             {
@@ -767,7 +767,7 @@ namespace DataBurner
         /// </summary>
         private void updateAdditionalOptions(MediaKind eAreaType)
         {
-            m_vOptions.SetProjectKind(eAreaType);
+            m_vProject.SetProjectKind(eAreaType);
             
             if (eAreaType == MediaKind.Cd)
             {
@@ -948,7 +948,7 @@ namespace DataBurner
 
             AppContext.GetInstance().GetText(StringTable.GetString128());
 
-            ProjectFolder root = m_vOptions.project.Root;
+            ProjectFolder root = m_vProject.project.Root;
             // Example: 734003200 bytes / 1048576 = 700 MiB.
             nDataSize = getFolderSize(root) / (1024.0 * 1024.0);
             dUsedSize = m_vBurner.GetUsedSize() / (1024.0 * 1024.0);
@@ -1238,7 +1238,7 @@ namespace DataBurner
             // The burner's state is cleared before the tree is rebuilt, so the view never shows
             // entries the burner no longer holds.
             m_vBurner.ClearAll();
-            rebuildProjectTree(m_vOptions.project.Root, StringTable.GetString149());
+            rebuildProjectTree(m_vProject.project.Root, StringTable.GetString149());
         }
 
         /// <summary>
@@ -1273,7 +1273,7 @@ namespace DataBurner
             // A single root node is always present, even for an empty project.
             TreeNode tn0 = this.treeview_virtual_path.Nodes.Add(StringTable.GetString149());
        
-            ProjectFolder list_root = m_vOptions.project.Root;
+            ProjectFolder list_root = m_vProject.project.Root;
             addTreeNode(list_root, tn0);
         }
 
@@ -1290,11 +1290,11 @@ namespace DataBurner
         /// </summary>
         private void updateImportedFileListView()
         {
-            ProjectFolder folder = m_vOptions.project.Root;
+            ProjectFolder folder = m_vProject.project.Root;
             TreeNode node = this.treeview_virtual_path.SelectedNode;
             if (node != null && node.Tag != null)
             {
-                folder = m_vOptions.FindFolderById(node.Tag as string, m_vOptions.project.Root) ?? folder;
+                folder = m_vProject.FindFolderById(node.Tag as string, m_vProject.project.Root) ?? folder;
             }
 
             tab1_imported_file_list.BeginUpdate();
@@ -1344,14 +1344,14 @@ namespace DataBurner
             if (parent_node == null)
             {
                 string string_empty = StringTable.GetString9();
-                m_vOptions.AddFile(string_empty, Path);
+                m_vProject.AddFile(string_empty, Path);
             }
             else
             {
                 // The node's Tag is the parent folder id set in addTreeNode. The root node has no
                 // Tag, so it passes null.
                 string str_tag_real = (parent_node.Tag as string);
-                m_vOptions.AddFile(str_tag_real, Path);
+                m_vProject.AddFile(str_tag_real, Path);
             }
 
             updateImportedFileListView();
@@ -1364,12 +1364,12 @@ namespace DataBurner
             if (parent_node == null)
             {
                 string string_empty = StringTable.GetString9();
-                m_vOptions.AddFolder(string_empty, Path);
+                m_vProject.AddFolder(string_empty, Path);
             }
             else
             {
                 string str_tag_real = (parent_node.Tag as string);
-                m_vOptions.AddFolder(str_tag_real, Path);
+                m_vProject.AddFolder(str_tag_real, Path);
             }
 
             // Adding a folder changes the tree, so the tree is rebuilt before the list. Adding
@@ -1423,15 +1423,15 @@ namespace DataBurner
                         {
                             // Each id is tried both as a file and as a folder. An id matching
                             // neither is skipped silently.
-                            if (m_vOptions.FindFileById(strVirtualPath, m_vOptions.project.Root) != null)
+                            if (m_vProject.FindFileById(strVirtualPath, m_vProject.project.Root) != null)
                             {
-                                m_vOptions.RemoveRootFile(strVirtualPath);
+                                m_vProject.RemoveRootFile(strVirtualPath);
                                 updateImportedFileListView();
                             }
 
-                            if (m_vOptions.FindFolderById(strVirtualPath, m_vOptions.project.Root) != null)
+                            if (m_vProject.FindFolderById(strVirtualPath, m_vProject.project.Root) != null)
                             {
-                                m_vOptions.RemoveRootFolder(strVirtualPath);
+                                m_vProject.RemoveRootFolder(strVirtualPath);
                             }
                         }
                     }
@@ -1454,7 +1454,7 @@ namespace DataBurner
 
         private void handleRequestClearFileSystem()
         {
-            m_vOptions.ClearProject();
+            m_vProject.ClearProject();
             updateImportedFileList();
             updateImportedFileListView();
             updateIsoSize();
@@ -1501,9 +1501,9 @@ namespace DataBurner
                     if (strVirtual_path_from_root != null)
                     {
                         // The lookup result is discarded and does not affect navigation.
-                        m_vOptions.FindFileById(strVirtual_path_from_root, m_vOptions.project.Root);
+                        m_vProject.FindFileById(strVirtual_path_from_root, m_vProject.project.Root);
 
-                        if (m_vOptions.FindFolderById(strVirtual_path_from_root, m_vOptions.project.Root) != null
+                        if (m_vProject.FindFolderById(strVirtual_path_from_root, m_vProject.project.Root) != null
                             && searchAndSetVirtualPath(strVirtual_path_from_root, this.treeview_virtual_path.Nodes))
                         {
                             updateImportedFileListView();
@@ -1547,7 +1547,7 @@ namespace DataBurner
                 return;
             }
 
-            if (m_vOptions.importSource == EditionKind.Disc)
+            if (m_vProject.burnTarget == EditionKind.Disc)
             {
                 if (!isMediumMatching())
                 {
@@ -1561,8 +1561,8 @@ namespace DataBurner
                 return;
             }
 
-            bool bResult = m_vBurner.CreateProject(getCurrentAreaType()) && addFolderToBurner(m_vOptions.project.Root, StringTable.GetString10());
-            if (bResult && m_vOptions.importSource == EditionKind.ImageFile)
+            bool bResult = m_vBurner.CreateProject(getCurrentAreaType()) && addFolderToBurner(m_vProject.project.Root, StringTable.GetString10());
+            if (bResult && m_vProject.burnTarget == EditionKind.ImageFile)
             {
                 bResult = m_vBurner.SetImageFilePath(text_source_directory.Text);
             }
@@ -1677,7 +1677,7 @@ namespace DataBurner
         /// </summary>
         private void handleRequestDiscAction()
         {
-            if (m_vOptions.importSource == EditionKind.ImageFile)
+            if (m_vProject.burnTarget == EditionKind.ImageFile)
             {
                 AppContext.GetInstance().ShowMessage(AppContext.GetInstance().GetText(StringTable.GetString27()));
                 return;
@@ -2016,14 +2016,14 @@ namespace DataBurner
                 // target. Every other device burns to a disc.
                 if (strDevice.Contains(StringTable.GetString168(), StringComparison.OrdinalIgnoreCase))
                 {
-                    m_vOptions.importSource = EditionKind.ImageFile;
+                    m_vProject.burnTarget = EditionKind.ImageFile;
                 }
                 else
                 {
-                    m_vOptions.importSource = EditionKind.Disc;
+                    m_vProject.burnTarget = EditionKind.Disc;
                 }
 
-                // The import source is set before the combos refresh, because both refreshes read
+                // The burn target is set before the combos refresh, because both refreshes read
                 // it.
                 m_vBurner.SelectBurnDevice(strDevice);
                 updateDeviceCombo();

@@ -43,7 +43,7 @@ namespace DataBurner.Tests
             using (FormMain form = Ui.Open())
             {
                 Ui.AddProject(form, 10, 20);
-                ProjectFolder root = Ui.Get<ProjectManager>(form, "m_vOptions").project.Root;
+                ProjectFolder root = Ui.Get<ProjectManager>(form, "m_vProject").project.Root;
 
                 Ui.Call(form, "handleRequestRemoveImportedFileList");
                 Assert.Equal(new[] { "dir=7", "a.bin=10", "b.bin=20" }, listed(form));

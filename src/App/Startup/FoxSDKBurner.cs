@@ -475,7 +475,7 @@ namespace App.Startup
     {
         public MediaKind projectKind;
 
-        public EditionKind importSource;
+        public EditionKind burnTarget;
 
         public ProjectRoot project;
 
@@ -581,10 +581,10 @@ namespace App.Startup
         /// </summary>
         public int AddFile(string folderId, string path)
         {
-            ProjectFolder folder = FindFolderById(folderId, project.RootFolder);
+            ProjectFolder folder = FindFolderById(folderId, project.Root);
             if (folder == null)
             {
-                folder = project.RootFolder;
+                folder = project.Root;
             }
             ProjectFile file = new ProjectFile();
             file.Path = path;
@@ -598,10 +598,10 @@ namespace App.Startup
         /// </summary>
         public int AddFolder(string folderId, string directoryPath)
         {
-            ProjectFolder folder = FindFolderById(folderId, project.RootFolder);
+            ProjectFolder folder = FindFolderById(folderId, project.Root);
             if (folder == null)
             {
-                folder = project.RootFolder;
+                folder = project.Root;
             }
             folder.Folders.Add(createFolderFromDisk(directoryPath));
             return 0;
@@ -629,7 +629,7 @@ namespace App.Startup
 
         public int RemoveRootFile(string id)
         {
-            ProjectFolder root = project.RootFolder;
+            ProjectFolder root = project.Root;
             if (RemoveFile(id, root))
             {
                 return 0;
@@ -639,7 +639,7 @@ namespace App.Startup
 
         public int RemoveRootFolder(string id)
         {
-            ProjectFolder root = project.RootFolder;
+            ProjectFolder root = project.Root;
             if (RemoveFolder(id, root))
             {
                 return 0;
@@ -649,8 +649,8 @@ namespace App.Startup
 
         public void ClearProject()
         {
-            project.RootFolder.Folders.Clear();
-            project.RootFolder.Files.Clear();
+            project.Root.Folders.Clear();
+            project.Root.Files.Clear();
         }
     }
 }

@@ -8,13 +8,11 @@ namespace App.Startup
     /// </summary>
     public class ProjectRoot
     {
-        public ProjectFolder RootFolder;
-
-        public ProjectFolder Root { get { return RootFolder; } }
+        public ProjectFolder Root;
 
         public ProjectRoot()
         {
-            RootFolder = new ProjectFolder();
+            Root = new ProjectFolder();
         }
     }
 
