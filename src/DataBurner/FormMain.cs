@@ -135,15 +135,12 @@ namespace DataBurner
             double nBytesWritten = e.m_dBytesWritten;
             double nImageSize = e.m_dImageSize;
 
-            // SizeInfo is used here only to carry four values across threads in a single posted
-            // object: Slot holds the cache fill, Flags the percent, Scale the bytes written and
-            // Weight the image size. Burn_CallbackProcessProgress must read the fields in that
-            // same pairing.
+            // The four values cross to the UI thread in a single posted object.
             SizeInfo tupleProgress = new SizeInfo();
-            tupleProgress.Slot = nCacheFilling;
-            tupleProgress.Flags = nPercent;
-            tupleProgress.Scale = nBytesWritten;
-            tupleProgress.Weight = nImageSize;
+            tupleProgress.CacheFill = nCacheFilling;
+            tupleProgress.Percent = nPercent;
+            tupleProgress.BytesWritten = nBytesWritten;
+            tupleProgress.ImageSize = nImageSize;
 
             m_SyncContext.Post(Burn_CallbackProcessProgress, tupleProgress);
         }
@@ -160,11 +157,11 @@ namespace DataBurner
             }
 
             SizeInfo tupleProgress = (SizeInfo)o;
-            m_nBurnedSize = (long)tupleProgress.Scale;
-            ms_progress_file.Value = Math.Max(0, Math.Min(100, tupleProgress.Slot));
-            updateProgress(tupleProgress.Flags);
+            m_nBurnedSize = (long)tupleProgress.BytesWritten;
+            ms_progress_file.Value = Math.Max(0, Math.Min(100, tupleProgress.CacheFill));
+            updateProgress(tupleProgress.Percent);
             string strFormat = AppContext.GetInstance().GetText(StringTable.GetString33());
-            ms_status_size.Text = string.Format(strFormat, tupleProgress.Flags, m_nBurnedSize / (1024.0 * 1024.0), tupleProgress.Weight / (1024.0 * 1024.0), tupleProgress.Slot);
+            ms_status_size.Text = string.Format(strFormat, tupleProgress.Percent, m_nBurnedSize / (1024.0 * 1024.0), tupleProgress.ImageSize / (1024.0 * 1024.0), tupleProgress.CacheFill);
         }
 
         /// <summary>
@@ -1066,8 +1063,8 @@ namespace DataBurner
         }
 
         /// <summary>
-        /// The medium groups are checked per family: one for CD, two for both DVD sizes, three for
-        /// all Blu-ray sizes. An unknown kind never matches.
+        /// The medium is checked per family: CD for CD, DVD for both DVD sizes, Blu-ray for all
+        /// Blu-ray sizes. An unknown kind never matches.
         /// </summary>
         private bool isMediumMatching()
         {
@@ -1077,15 +1074,15 @@ namespace DataBurner
 
             if (eKind == CapacityKind.Cd700)
             {
-                return m_vBurner.IsMediumGroupOne();
+                return m_vBurner.IsCdMedium();
             }
             if (eKind == CapacityKind.Dvd5 || eKind == CapacityKind.Dvd9)
             {
-                return m_vBurner.IsMediumGroupTwo();
+                return m_vBurner.IsDvdMedium();
             }
             if (eKind == CapacityKind.Bd25 || eKind == CapacityKind.Bd50 || eKind == CapacityKind.Bd100)
             {
-                return m_vBurner.IsMediumGroupThree();
+                return m_vBurner.IsBluRayMedium();
             }
 
             return false;
@@ -1210,7 +1207,7 @@ namespace DataBurner
         }
 
         /// <summary>
-        /// The medium wording follows the same three groups as isMediumMatching.
+        /// The medium wording follows the same three families as isMediumMatching.
         /// </summary>
         private string getMediaTypeMessage()
         {
@@ -1524,7 +1521,7 @@ namespace DataBurner
             }
 
             // Progress is updated before the controls are re-enabled.
-            updateProgress(-999999);
+            updateProgress(ErrorCodes.Cancelled);
             BurnForm(false);
         }
 
@@ -1611,19 +1608,19 @@ namespace DataBurner
 
         /// <summary>
         /// Returns 0 once the burner has taken the abort. The form is then idle, so the done event
-        /// that follows only resets the progress. ErrorCode30000 means no burn was running, and
-        /// ErrorCode30001 that the burner refused the abort.
+        /// that follows only resets the progress. NotBurning means no burn was running, and
+        /// AbortRefused that the burner refused the abort.
         /// </summary>
         private int requestCancelBurn()
         {
             if (m_eBurnState != BurnState.Burning)
             {
-                return ErrorCodes.ErrorCode30000;
+                return ErrorCodes.NotBurning;
             }
 
             if (!m_vBurner.Abort())
             {
-                return ErrorCodes.ErrorCode30001;
+                return ErrorCodes.AbortRefused;
             }
 
             m_eBurnState = BurnState.Idle;
@@ -1672,8 +1669,8 @@ namespace DataBurner
         }
 
         /// <summary>
-        /// Shows the selected drive's medium: its family by the medium groups, the used and free MB,
-        /// and whether it can be erased. The image writer holds no disc.
+        /// Shows the selected drive's medium: its family, the used and free MB, and whether it can
+        /// be erased. The image writer holds no disc.
         /// </summary>
         private void handleRequestDiscAction()
         {
@@ -1684,15 +1681,15 @@ namespace DataBurner
             }
 
             string strMedia = StringTable.GetString9();
-            if (m_vBurner.IsMediumGroupOne())
+            if (m_vBurner.IsCdMedium())
             {
                 strMedia = StringTable.GetString156();
             }
-            else if (m_vBurner.IsMediumGroupTwo())
+            else if (m_vBurner.IsDvdMedium())
             {
                 strMedia = StringTable.GetString157();
             }
-            else if (m_vBurner.IsMediumGroupThree())
+            else if (m_vBurner.IsBluRayMedium())
             {
                 strMedia = StringTable.GetString158();
             }
@@ -1862,7 +1859,7 @@ namespace DataBurner
 
         /// <summary>
         /// During a burn the user is asked first. A no, or an abort that the burner refuses, keeps
-        /// the form open; a burn that ended while the question was open (ErrorCode30000) needs no
+        /// the form open; a burn that ended while the question was open (NotBurning) needs no
         /// abort.
         /// </summary>
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
@@ -1870,7 +1867,7 @@ namespace DataBurner
             if (m_eBurnState == BurnState.Burning)
             {
                 string strMessage = AppContext.GetInstance().GetText(StringTable.GetString31());
-                if (MessageBox.Show(strMessage, m_strTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes || requestCancelBurn() == ErrorCodes.ErrorCode30001)
+                if (MessageBox.Show(strMessage, m_strTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes || requestCancelBurn() == ErrorCodes.AbortRefused)
                 {
                     e.Cancel = true;
                     return;

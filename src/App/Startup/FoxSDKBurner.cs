@@ -9,11 +9,11 @@ namespace App.Startup
     /// </summary>
     public class ErrorCodes
     {
-        public const int ErrorCodeMinusNine99999 = -999999;
+        public const int Cancelled = -999999;
 
-        public const int ErrorCode30000 = -30000;
+        public const int NotBurning = -30000;
 
-        public const int ErrorCode30001 = -30001;
+        public const int AbortRefused = -30001;
 
         public const int ErrorCode30002 = -30002;
 
@@ -35,17 +35,18 @@ namespace App.Startup
     }
 
     /// <summary>
-    /// Fields hold size figures: counts in bytes plus scaling factors.
+    /// Carries one progress report of a burn to the UI thread: the cache fill and the percent,
+    /// the bytes written and the image size.
     /// </summary>
     internal class SizeInfo
     {
-        public int Slot;
+        public int CacheFill;
 
-        public int Flags;
+        public int Percent;
 
-        public double Scale;
+        public double BytesWritten;
 
-        public double Weight;
+        public double ImageSize;
 
         public long TotalBytes;
 
@@ -93,28 +94,28 @@ namespace App.Startup
                 burner.DeleteProject();
             }
             int ext = 0;
-            bool flag = true;
+            bool result = true;
             if (kind == MediaKind.Cd)
             {
-                flag = burner.CreateProject((ProjectType)6, ext);
+                result = burner.CreateProject((ProjectType)6, ext);
             }
             else if (kind == MediaKind.Dvd)
             {
-                flag = burner.CreateProject((ProjectType)6, ext);
+                result = burner.CreateProject((ProjectType)6, ext);
             }
             else if (kind == MediaKind.BluRay)
             {
-                flag = burner.CreateProject((ProjectType)8, ext);
+                result = burner.CreateProject((ProjectType)8, ext);
             }
             else
             {
-                flag = false;
+                result = false;
             }
-            if (flag)
+            if (result)
             {
                 projectCreated = true;
             }
-            return flag;
+            return result;
         }
 
         public int GetActiveDeviceCount()
@@ -166,12 +167,12 @@ namespace App.Startup
         {
             // On failure GetLastError is called but its value is dropped. Callers only get the
             // bool back.
-            bool num = burner.AddFile(sourcePath, destinationPath, basePath, false, (SavePathOption)0);
-            if (!num)
+            bool result = burner.AddFile(sourcePath, destinationPath, basePath, false, (SavePathOption)0);
+            if (!result)
             {
                 burner.GetLastError();
             }
-            return num;
+            return result;
         }
 
         public bool RemoveFile(string path, string name)
@@ -183,12 +184,12 @@ namespace App.Startup
 
         public bool CreateDirectory(string directoryName, string destinationPath)
         {
-            bool num = burner.CreateDir(directoryName, destinationPath);
-            if (!num)
+            bool result = burner.CreateDir(directoryName, destinationPath);
+            if (!result)
             {
                 burner.GetLastError();
             }
-            return num;
+            return result;
         }
 
         public bool ClearAll()
@@ -337,10 +338,10 @@ namespace App.Startup
         }
 
         /// <summary>
-        /// The three group checks sort the loaded medium by type code. A code can fall in no group,
-        /// and 16 and 23 also pass the erasable check.
+        /// The three family checks sort the loaded medium by type code. A code can fall in no
+        /// family, and 16 and 23 also pass the erasable check.
         /// </summary>
-        public bool IsMediumGroupOne()
+        public bool IsCdMedium()
         {
             MediumInfo mediumInfo = burner.GetMediumInfo();
             if (mediumInfo.TypeCode == (MediumType)2 || mediumInfo.TypeCode == (MediumType)3)
@@ -354,7 +355,7 @@ namespace App.Startup
             return false;
         }
 
-        public bool IsMediumGroupTwo()
+        public bool IsDvdMedium()
         {
             MediumInfo mediumInfo = burner.GetMediumInfo();
             if (mediumInfo.TypeCode == (MediumType)5)
@@ -420,7 +421,7 @@ namespace App.Startup
             return false;
         }
 
-        public bool IsMediumGroupThree()
+        public bool IsBluRayMedium()
         {
             MediumInfo mediumInfo = burner.GetMediumInfo();
             if (mediumInfo.TypeCode == (MediumType)18)
