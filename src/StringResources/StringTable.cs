@@ -43,13 +43,13 @@ namespace StringResources
         public static string GetString35() { return "ckbTestBurn"; }
         public static string GetString36() { return "ckbEjectAfterBurn"; }
         public static string GetString37() { return "ckbFinalizeDisk"; }
-        public static string GetString38() { return "PreText"; }
+        public static string GetString38() { return "StartText"; }
         public static string GetString39() { return "0"; }
-        public static string GetString40() { return "MiddleUserText"; }
+        public static string GetString40() { return "SecondMarkText"; }
         public static string GetString41() { return "100%"; }
-        public static string GetString42() { return "LeftUserText"; }
+        public static string GetString42() { return "FirstMarkText"; }
         public static string GetString43() { return "88%"; }
-        public static string GetString44() { return "RightUserText"; }
+        public static string GetString44() { return "EndText"; }
         public static string GetString45() { return "112%"; }
         public static string GetString46() { return "CapacityBar"; }
         public static string GetString47() { return "ckbUpdateCheck"; }

@@ -9,19 +9,19 @@ namespace App.Startup
     /// </summary>
     public class CapacityBar : System.Windows.Forms.UserControl
     {
-        private int m_curPer;
+        private int m_value;
 
-        private int m_minPer;
+        private int m_reserved;
 
         private System.ComponentModel.IContainer components;
 
-        private System.Windows.Forms.Label PreText;
+        private System.Windows.Forms.Label StartText;
 
-        private System.Windows.Forms.Label MiddleUserText;
+        private System.Windows.Forms.Label SecondMarkText;
 
-        private System.Windows.Forms.Label LeftUserText;
+        private System.Windows.Forms.Label FirstMarkText;
 
-        private System.Windows.Forms.Label RightUserText;
+        private System.Windows.Forms.Label EndText;
 
         /// <summary>
         /// Paired getters and setters: each value setter calls Invalidate so the bar repaints with
@@ -31,99 +31,99 @@ namespace App.Startup
         /// </summary>
         public int GetSecondLimit()
         {
-            return m_onePer;
+            return m_secondLimit;
         }
 
         public void SetSecondLimit(int value)
         {
-            m_onePer = value;
+            m_secondLimit = value;
             Invalidate();
         }
 
         public int GetCapacity()
         {
-            return m_twePer;
+            return m_capacity;
         }
 
         public void SetCapacity(int value)
         {
-            m_twePer = value;
+            m_capacity = value;
             Invalidate();
         }
 
         public int GetFirstLimit()
         {
-            return m_maxPer;
+            return m_firstLimit;
         }
 
         public void SetFirstLimit(int value)
         {
-            m_maxPer = value;
+            m_firstLimit = value;
             Invalidate();
         }
 
         public int GetValue()
         {
-            return m_curPer;
+            return m_value;
         }
 
         public void SetValue(int value)
         {
-            m_curPer = value;
+            m_value = value;
             Invalidate();
         }
 
         public int GetReserved()
         {
-            return m_minPer;
+            return m_reserved;
         }
 
         public void SetReserved(int value)
         {
-            m_minPer = value;
+            m_reserved = value;
             Invalidate();
         }
 
         public string GetStartText()
         {
-            return PreText.Text;
+            return StartText.Text;
         }
 
         public void SetStartText(string value)
         {
-            PreText.Text = value;
+            StartText.Text = value;
         }
 
         public string GetFirstMarkText()
         {
-            return LeftUserText.Text;
+            return FirstMarkText.Text;
         }
 
         public void SetFirstMarkText(string value)
         {
-            LeftUserText.Text = value;
+            FirstMarkText.Text = value;
             Invalidate();
         }
 
         public string GetSecondMarkText()
         {
-            return MiddleUserText.Text;
+            return SecondMarkText.Text;
         }
 
         public void SetSecondMarkText(string value)
         {
-            MiddleUserText.Text = value;
+            SecondMarkText.Text = value;
             Invalidate();
         }
 
         public string GetEndText()
         {
-            return RightUserText.Text;
+            return EndText.Text;
         }
 
         public void SetEndText(string value)
         {
-            RightUserText.Text = value;
+            EndText.Text = value;
             Invalidate();
         }
 
@@ -131,11 +131,11 @@ namespace App.Startup
         /// Defaults put the first limit at 88 and the second at 100 on a scale of 112, so the full
         /// bar is Capacity and the second limit lies short of the right edge.
         /// </summary>
-        private int m_onePer = 100;
+        private int m_secondLimit = 100;
 
-        private int m_twePer = 112;
+        private int m_capacity = 112;
 
-        private int m_maxPer = 88;
+        private int m_firstLimit = 88;
 
         private int m_margin = 2;
 
@@ -148,59 +148,57 @@ namespace App.Startup
         /// Paint handler: it lays out the labels on every paint, then draws the background and
         /// fills the segments in order, so later fills cover earlier ones.
         /// </summary>
-        private void AdvProgressBar_Paint(object @object, System.Windows.Forms.PaintEventArgs paintEvent)
+        private void CapacityBar_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
             System.Drawing.Rectangle clientRectangle = ClientRectangle;
             int width = clientRectangle.Width;
             int height = clientRectangle.Height;
-            int height2 = PreText.Height;
+            int labelHeight = StartText.Height;
             // Pixel positions of the two limits. With width 580 and the defaults: 88/112*580 = 455
             // and 100/112*580 = 517.
-            int num = Calc(m_maxPer, m_twePer, width);
-            int num2 = Calc(m_onePer, m_twePer, width);
-            PreText.Left = 0;
-            // Labels sit on a strip along the bottom as tall as PreText, and the bar takes the
+            int firstX = Calc(m_firstLimit, m_capacity, width);
+            int secondX = Calc(m_secondLimit, m_capacity, width);
+            StartText.Left = 0;
+            // Labels sit on a strip along the bottom as tall as StartText, and the bar takes the
             // height above it.
-            PreText.Top = height - height2;
+            StartText.Top = height - labelHeight;
             // Mark labels are centred on their limit lines. The end label is right-aligned so it
             // stays inside the control.
-            LeftUserText.Left = num - LeftUserText.Width / 2;
-            LeftUserText.Top = height - height2;
-            MiddleUserText.Left = num2 - MiddleUserText.Width / 2;
-            MiddleUserText.Top = height - height2;
-            RightUserText.Left = width - RightUserText.Width;
-            RightUserText.Top = height - height2;
-            int num3 = m_margin;
-            int num4 = m_margin;
+            FirstMarkText.Left = firstX - FirstMarkText.Width / 2;
+            FirstMarkText.Top = height - labelHeight;
+            SecondMarkText.Left = secondX - SecondMarkText.Width / 2;
+            SecondMarkText.Top = height - labelHeight;
+            EndText.Left = width - EndText.Width;
+            EndText.Top = height - labelHeight;
             // The bar is inset by the margin on each side, which matches the width of the outline
             // pen drawn around it.
-            int width2 = width - m_margin * 2;
-            int num5 = height - height2 - m_margin * 2;
-            System.Drawing.Rectangle rect = new System.Drawing.Rectangle(num3, num4, width2, num5);
-            DrawBackground(rect, paintEvent.Graphics);
+            int barWidth = width - m_margin * 2;
+            int barHeight = height - labelHeight - m_margin * 2;
+            System.Drawing.Rectangle rect = new System.Drawing.Rectangle(m_margin, m_margin, barWidth, barHeight);
+            DrawBackground(rect, e.Graphics);
             // Up to the first limit only the green segment is drawn. Between the limits it is
             // green plus yellow, and past the second limit red is added too. Each earlier segment
             // is drawn at its full length.
-            if (m_curPer <= m_maxPer)
+            if (m_value <= m_firstLimit)
             {
-                DrawMaxPerPanel(m_curPer, rect, paintEvent.Graphics);
+                DrawGreenPanel(m_value, rect, e.Graphics);
             }
-            else if (m_curPer > m_maxPer && m_curPer <= m_onePer)
+            else if (m_value > m_firstLimit && m_value <= m_secondLimit)
             {
-                DrawMaxPerPanel(m_maxPer, rect, paintEvent.Graphics);
-                DrawOnePerPanel(m_curPer, rect, paintEvent.Graphics);
+                DrawGreenPanel(m_firstLimit, rect, e.Graphics);
+                DrawYellowPanel(m_value, rect, e.Graphics);
             }
             else
             {
-                DrawMaxPerPanel(m_maxPer, rect, paintEvent.Graphics);
-                DrawOnePerPanel(m_onePer, rect, paintEvent.Graphics);
-                DrawTwePerPanel(m_curPer, rect, paintEvent.Graphics);
+                DrawGreenPanel(m_firstLimit, rect, e.Graphics);
+                DrawYellowPanel(m_secondLimit, rect, e.Graphics);
+                DrawRedPanel(m_value, rect, e.Graphics);
             }
             // The reserved part is painted last in gray from the left, so it covers the start of
             // whatever segments are under it. Zero or less skips it.
-            if (m_minPer > 0)
+            if (m_reserved > 0)
             {
-                DrawMinPerPanel(m_minPer, rect, paintEvent.Graphics);
+                DrawReservedPanel(m_reserved, rect, e.Graphics);
             }
         }
 
@@ -214,107 +212,106 @@ namespace App.Startup
             int left = rect.Left;
             int width = rect.Width;
             int height = rect.Height;
-            int num = Calc(m_maxPer, m_twePer, width);
-            int num2 = Calc(m_onePer, m_twePer, width);
+            int firstX = Calc(m_firstLimit, m_capacity, width);
+            int secondX = Calc(m_secondLimit, m_capacity, width);
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.LightGray);
             g.FillRectangle(brush, rect);
-            System.Drawing.Rectangle rect2 = new System.Drawing.Rectangle(left, top, width, height);
             System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Black, m_margin);
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
-            g.DrawRectangle(pen, rect2);
+            g.DrawRectangle(pen, rect);
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-            g.DrawLine(pen, new System.Drawing.Point(left + num, top), new System.Drawing.Point(left + num, top + height));
+            g.DrawLine(pen, new System.Drawing.Point(left + firstX, top), new System.Drawing.Point(left + firstX, top + height));
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
-            g.DrawLine(pen, new System.Drawing.Point(left + num2, top), new System.Drawing.Point(left + num2, top + height));
+            g.DrawLine(pen, new System.Drawing.Point(left + secondX, top), new System.Drawing.Point(left + secondX, top + height));
             pen.Dispose();
             brush.Dispose();
         }
 
-        private void DrawMaxPerPanel(int per, System.Drawing.Rectangle rect, System.Drawing.Graphics g)
+        private void DrawGreenPanel(int per, System.Drawing.Rectangle rect, System.Drawing.Graphics g)
         {
             int top = rect.Top;
             int left = rect.Left;
             int width = rect.Width;
             int height = rect.Height;
-            int num = Calc(m_maxPer, m_twePer, width);
-            int num2 = Calc(per, m_twePer, width);
+            int firstX = Calc(m_firstLimit, m_capacity, width);
+            int fillWidth = Calc(per, m_capacity, width);
             // Green stops two margins short of the first-limit line so the dashed line stays
             // visible.
-            if (num2 > num - m_margin * 2)
+            if (fillWidth > firstX - m_margin * 2)
             {
-                num2 = num - m_margin * 2;
+                fillWidth = firstX - m_margin * 2;
             }
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.LightGreen);
-            System.Drawing.Rectangle rect2 = new System.Drawing.Rectangle(left + m_margin, top + m_margin, num2, height - m_margin * 2);
-            g.FillRectangle(brush, rect2);
+            System.Drawing.Rectangle fill = new System.Drawing.Rectangle(left + m_margin, top + m_margin, fillWidth, height - m_margin * 2);
+            g.FillRectangle(brush, fill);
             brush.Dispose();
         }
 
-        private void DrawOnePerPanel(int per, System.Drawing.Rectangle rect, System.Drawing.Graphics g)
+        private void DrawYellowPanel(int per, System.Drawing.Rectangle rect, System.Drawing.Graphics g)
         {
             int top = rect.Top;
             int left = rect.Left;
             int width = rect.Width;
             int height = rect.Height;
-            int num = Calc(m_maxPer, m_twePer, width);
-            int num2 = Calc(m_onePer, m_twePer, width);
+            int firstX = Calc(m_firstLimit, m_capacity, width);
+            int secondX = Calc(m_secondLimit, m_capacity, width);
             // The yellow width is the part of the value past the first limit. It starts just right
             // of the first-limit line and is capped to end before the second-limit line.
-            int num3 = Calc(per - m_maxPer, m_twePer, width);
-            if (num3 > num2 - num - m_margin * 2)
+            int fillWidth = Calc(per - m_firstLimit, m_capacity, width);
+            if (fillWidth > secondX - firstX - m_margin * 2)
             {
-                num3 = num2 - num - m_margin * 2;
+                fillWidth = secondX - firstX - m_margin * 2;
             }
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.LightYellow);
-            System.Drawing.Rectangle rect2 = new System.Drawing.Rectangle(left + num + m_margin, top + m_margin, num3, height - m_margin * 2);
-            g.FillRectangle(brush, rect2);
+            System.Drawing.Rectangle fill = new System.Drawing.Rectangle(left + firstX + m_margin, top + m_margin, fillWidth, height - m_margin * 2);
+            g.FillRectangle(brush, fill);
             brush.Dispose();
         }
 
-        private void DrawTwePerPanel(int per, System.Drawing.Rectangle rect, System.Drawing.Graphics g)
+        private void DrawRedPanel(int per, System.Drawing.Rectangle rect, System.Drawing.Graphics g)
         {
             // Values past Capacity are clamped so the red segment never runs past the bar's right
             // edge.
-            if (per > m_twePer)
+            if (per > m_capacity)
             {
-                per = m_twePer;
+                per = m_capacity;
             }
             int top = rect.Top;
             int left = rect.Left;
             int width = rect.Width;
             int height = rect.Height;
-            int num = Calc(m_onePer, m_twePer, width);
+            int secondX = Calc(m_secondLimit, m_capacity, width);
             // Red covers the part of the value past the second limit, capped to the space left up
             // to the right inset.
-            int num2 = Calc(per - m_onePer, m_twePer, width);
-            if (num2 > width - num - m_margin * 2)
+            int fillWidth = Calc(per - m_secondLimit, m_capacity, width);
+            if (fillWidth > width - secondX - m_margin * 2)
             {
-                num2 = width - num - m_margin * 2;
+                fillWidth = width - secondX - m_margin * 2;
             }
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Red);
-            System.Drawing.Rectangle rect2 = new System.Drawing.Rectangle(left + num + m_margin, top + m_margin, num2, height - m_margin * 2);
-            g.FillRectangle(brush, rect2);
+            System.Drawing.Rectangle fill = new System.Drawing.Rectangle(left + secondX + m_margin, top + m_margin, fillWidth, height - m_margin * 2);
+            g.FillRectangle(brush, fill);
             brush.Dispose();
         }
 
-        private void DrawMinPerPanel(int per, System.Drawing.Rectangle rect, System.Drawing.Graphics g)
+        private void DrawReservedPanel(int per, System.Drawing.Rectangle rect, System.Drawing.Graphics g)
         {
-            if (per > m_twePer)
+            if (per > m_capacity)
             {
-                per = m_twePer;
+                per = m_capacity;
             }
             int top = rect.Top;
             int left = rect.Left;
             int width = rect.Width;
             int height = rect.Height;
-            int num = Calc(per, m_twePer, width);
-            if (num > width - m_margin * 2)
+            int fillWidth = Calc(per, m_capacity, width);
+            if (fillWidth > width - m_margin * 2)
             {
-                num = width - m_margin * 2;
+                fillWidth = width - m_margin * 2;
             }
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Gray);
-            System.Drawing.Rectangle rect2 = new System.Drawing.Rectangle(left + m_margin, top + m_margin, num, height - m_margin * 2);
-            g.FillRectangle(brush, rect2);
+            System.Drawing.Rectangle fill = new System.Drawing.Rectangle(left + m_margin, top + m_margin, fillWidth, height - m_margin * 2);
+            g.FillRectangle(brush, fill);
             brush.Dispose();
         }
 
@@ -324,7 +321,7 @@ namespace App.Startup
         /// </summary>
         private int Calc(int value, int maxValue, int pixel)
         {
-            return (int)((double)value / (double)maxValue * (double)pixel);
+            return (int)((double)value / maxValue * pixel);
         }
 
         protected override void Dispose(bool disposing)
@@ -338,44 +335,44 @@ namespace App.Startup
 
         private void InitializeComponent()
         {
-            PreText = new System.Windows.Forms.Label();
-            MiddleUserText = new System.Windows.Forms.Label();
-            LeftUserText = new System.Windows.Forms.Label();
-            RightUserText = new System.Windows.Forms.Label();
+            StartText = new System.Windows.Forms.Label();
+            SecondMarkText = new System.Windows.Forms.Label();
+            FirstMarkText = new System.Windows.Forms.Label();
+            EndText = new System.Windows.Forms.Label();
             SuspendLayout();
-            PreText.AutoSize = true;
-            PreText.Location = new System.Drawing.Point(3, 201);
-            PreText.Name = StringTable.GetString38();
-            PreText.Size = new System.Drawing.Size(11, 12);
-            PreText.TabIndex = 0;
-            PreText.Text = StringTable.GetString39();
-            MiddleUserText.AutoSize = true;
-            MiddleUserText.Location = new System.Drawing.Point(380, 200);
-            MiddleUserText.Name = StringTable.GetString40();
-            MiddleUserText.Size = new System.Drawing.Size(29, 12);
-            MiddleUserText.TabIndex = 1;
-            MiddleUserText.Text = StringTable.GetString41();
-            LeftUserText.AutoSize = true;
-            LeftUserText.Location = new System.Drawing.Point(267, 200);
-            LeftUserText.Name = StringTable.GetString42();
-            LeftUserText.Size = new System.Drawing.Size(23, 12);
-            LeftUserText.TabIndex = 3;
-            LeftUserText.Text = StringTable.GetString43();
-            RightUserText.AutoSize = true;
-            RightUserText.Location = new System.Drawing.Point(560, 200);
-            RightUserText.Name = StringTable.GetString44();
-            RightUserText.Size = new System.Drawing.Size(17, 12);
-            RightUserText.TabIndex = 4;
-            RightUserText.Text = StringTable.GetString45();
+            StartText.AutoSize = true;
+            StartText.Location = new System.Drawing.Point(3, 201);
+            StartText.Name = StringTable.GetString38();
+            StartText.Size = new System.Drawing.Size(11, 12);
+            StartText.TabIndex = 0;
+            StartText.Text = StringTable.GetString39();
+            SecondMarkText.AutoSize = true;
+            SecondMarkText.Location = new System.Drawing.Point(380, 200);
+            SecondMarkText.Name = StringTable.GetString40();
+            SecondMarkText.Size = new System.Drawing.Size(29, 12);
+            SecondMarkText.TabIndex = 1;
+            SecondMarkText.Text = StringTable.GetString41();
+            FirstMarkText.AutoSize = true;
+            FirstMarkText.Location = new System.Drawing.Point(267, 200);
+            FirstMarkText.Name = StringTable.GetString42();
+            FirstMarkText.Size = new System.Drawing.Size(23, 12);
+            FirstMarkText.TabIndex = 3;
+            FirstMarkText.Text = StringTable.GetString43();
+            EndText.AutoSize = true;
+            EndText.Location = new System.Drawing.Point(560, 200);
+            EndText.Name = StringTable.GetString44();
+            EndText.Size = new System.Drawing.Size(17, 12);
+            EndText.TabIndex = 4;
+            EndText.Text = StringTable.GetString45();
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
             base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            base.Controls.Add(RightUserText);
-            base.Controls.Add(LeftUserText);
-            base.Controls.Add(MiddleUserText);
-            base.Controls.Add(PreText);
+            base.Controls.Add(EndText);
+            base.Controls.Add(FirstMarkText);
+            base.Controls.Add(SecondMarkText);
+            base.Controls.Add(StartText);
             base.Name = StringTable.GetString46();
             base.Size = new System.Drawing.Size(580, 213);
-            base.Paint += new System.Windows.Forms.PaintEventHandler(AdvProgressBar_Paint);
+            base.Paint += new System.Windows.Forms.PaintEventHandler(CapacityBar_Paint);
             ResumeLayout(false);
             PerformLayout();
         }
