@@ -29,20 +29,20 @@ namespace DataBurner
         /// bar. Each equals the GiB figure shown for its kind times 1024, for example 4482 =
         /// 4.376953125 * 1024.
         /// </summary>
-        private const int MITSUMI = 700;
-        private const int CDR80 = 4482;
-        private const int CDR170 = 8106;
-        private const int DVD_5 = 23841;
-        private const int DVD_9 = 47683;
-        private const int DVD_18 = 95367;
+        private const int CD_700 = 700;
+        private const int DVD_5 = 4482;
+        private const int DVD_9 = 8106;
+        private const int BD_25 = 23841;
+        private const int BD_50 = 47683;
+        private const int BD_100 = 95367;
 
         private const int BYTE_PER_KILOBYTE = 1024;
-        private const int CAPACITY_MITSUMI = 700;
-        private const int CAPACITY_CDR80 = 4700;
-        private const int CAPACITY_CDR170 = 8500;
-        private const int CAPACITY_DVD_5 = 25600;
-        private const int CAPACITY_DVD_9 = 51200;
-        private const int CAPACITY_DVD_18 = 102400;
+        private const int CAPACITY_CD_700 = 700;
+        private const int CAPACITY_DVD_5 = 4700;
+        private const int CAPACITY_DVD_9 = 8500;
+        private const int CAPACITY_BD_25 = 25600;
+        private const int CAPACITY_BD_50 = 51200;
+        private const int CAPACITY_BD_100 = 102400;
 
         /// <summary>
         /// Fields below hold burn state shared between the UI thread and the posted callbacks. They
@@ -270,36 +270,36 @@ namespace DataBurner
         /// Size 1, 2 and 3 pick the small, medium and large image sets for the menus. Any other
         /// value uses the small images while scaling them to 32x32.
         /// </summary>
-        private void updateCaptions(int nSize)
+        private void updateMenuIcons(int nSize)
         {
             if (nSize == 1)
             {
                 this.ms_main_menu.ImageScalingSize = new System.Drawing.Size(16, 16);
                 updateMainMenuIcons(this.imageList_smalls);
-                updateEraseCDMenuIcons(this.imageList_erase_small);
-                updateCopyCDMenuIcons(this.imageList_copy_small);
+                updateHelpMenuIcons(this.imageList_erase_small);
+                updateViewAndToolsMenuIcons(this.imageList_copy_small);
             }
             else if (nSize == 2)
             {
                 this.ms_main_menu.ImageScalingSize = new System.Drawing.Size(24, 24);
                 updateMainMenuIcons(this.imageList_mediums);
-                updateEraseCDMenuIcons(this.imageList_erase_medium);
-                updateCopyCDMenuIcons(this.imageList_copy_medium);
+                updateHelpMenuIcons(this.imageList_erase_medium);
+                updateViewAndToolsMenuIcons(this.imageList_copy_medium);
             }
             else if (nSize == 3)
             {
                 this.ms_main_menu.ImageScalingSize = new System.Drawing.Size(32, 32);
                 updateMainMenuIcons(this.imageList_larges);
-                updateEraseCDMenuIcons(this.imageList_erase_large);
-                updateCopyCDMenuIcons(this.imageList_copy_large);
+                updateHelpMenuIcons(this.imageList_erase_large);
+                updateViewAndToolsMenuIcons(this.imageList_copy_large);
             }
             else
             {
                 // Default Icon Size 
                 this.ms_main_menu.ImageScalingSize = new System.Drawing.Size(32, 32);
                 updateMainMenuIcons(this.imageList_smalls);
-                updateEraseCDMenuIcons(this.imageList_erase_small);
-                updateCopyCDMenuIcons(this.imageList_copy_small);
+                updateHelpMenuIcons(this.imageList_erase_small);
+                updateViewAndToolsMenuIcons(this.imageList_copy_small);
             }
         }
 
@@ -324,7 +324,7 @@ namespace DataBurner
         /// This relies on the copy image lists holding at least seven images in this order. A
         /// shorter list makes Images[n] throw.
         /// </summary>
-        private void updateCopyCDMenuIcons(ImageList imageList)
+        private void updateViewAndToolsMenuIcons(ImageList imageList)
         {
             this.ms_menu_item_view_1.Image = imageList.Images[0];
             this.ms_menu_item_view_2.Image = imageList.Images[1];
@@ -338,7 +338,7 @@ namespace DataBurner
         /// <summary>
         /// Image 0 goes to the help menu itself, and images 1 to 13 to its items in order.
         /// </summary>
-        private void updateEraseCDMenuIcons(ImageList imageList)
+        private void updateHelpMenuIcons(ImageList imageList)
         {
             this.ms_menu_help.Image = imageList.Images[0];
             this.ms_menu_item_help_1.Image = imageList.Images[1];
@@ -444,7 +444,7 @@ namespace DataBurner
                 nSize = 2;
             }
 
-            updateCaptions(nSize);
+            updateMenuIcons(nSize);
             updateToolbarIcons(nSize);
             updatePopupMenuIcons(nSize);
         }
@@ -481,7 +481,7 @@ namespace DataBurner
         {
             Burn_SetCallback();
             updateDeviceListComboBox();
-            updateCaptionAreaCombo();
+            updateAreaCombo();
             BurnForm(false);
         }
 
@@ -524,7 +524,7 @@ namespace DataBurner
             m_vBurner.burner.VideoScanDoneEvent -= new FoxSDK.Burner.VideoScanDoneEventHandler(Burn_CallbackScanDoneWrap);
         }
 
-        private void updateDeviceCombo()
+        private void updateTargetControls()
         {
             // Only Disc and ImageFile change the visibility. For any other source the controls
             // keep their previous state.
@@ -655,11 +655,11 @@ namespace DataBurner
 
             // Both refreshes run even when no device was found, so the target controls match the
             // current burn target.
-            updateDeviceCombo();
-            updateCaptionAreaCombo();
+            updateTargetControls();
+            updateAreaCombo();
         }
 
-        private void updateCaptionAreaCombo()
+        private void updateAreaCombo()
         {
             EditionKind eDevice = m_vProject.burnTarget;
             
@@ -668,13 +668,13 @@ namespace DataBurner
                 // Refilling the combo drops its selection. The three entries map, by position, to
                 // CD, DVD and Blu-ray in getCurrentAreaType.
                 cbox_burning_area_list.Items.Clear();
-                String strEnableA = AppContext.GetInstance().GetText(StringTable.GetString121());
-                String strEnableH = AppContext.GetInstance().GetText(StringTable.GetString122());
-                String strEnableK = AppContext.GetInstance().GetText(StringTable.GetString123());
+                String strCd = AppContext.GetInstance().GetText(StringTable.GetString121());
+                String strDvd = AppContext.GetInstance().GetText(StringTable.GetString122());
+                String strBluRay = AppContext.GetInstance().GetText(StringTable.GetString123());
 
-                cbox_burning_area_list.Items.Add(strEnableA);
-                cbox_burning_area_list.Items.Add(strEnableH);
-                cbox_burning_area_list.Items.Add(strEnableK);
+                cbox_burning_area_list.Items.Add(strCd);
+                cbox_burning_area_list.Items.Add(strDvd);
+                cbox_burning_area_list.Items.Add(strBluRay);
                 // Index 1 (DVD) is the default. Changing the index raises SelectedIndexChanged,
                 // which rebuilds the capacity options.
                 cbox_burning_area_list.SelectedIndex = 1;
@@ -784,8 +784,7 @@ namespace DataBurner
                 // getCapacityKind falls back to Dvd5.
                 radio_cd_700.Checked = true;
 
-                CapacityKind eAreaType2 = getCapacityKind();
-                updateCapacityTexts(eAreaType2);
+                updateCapacityTexts(getCapacityKind());
             }
             else if (eAreaType == MediaKind.Dvd)
             {
@@ -804,8 +803,7 @@ namespace DataBurner
                 radio_dvd_5.Checked = true;
                 radio_dvd_9.Checked = false;
 
-                CapacityKind eAreaType2 = getCapacityKind();
-                updateCapacityTexts(eAreaType2);
+                updateCapacityTexts(getCapacityKind());
             }
             else if (eAreaType == MediaKind.BluRay)
             {
@@ -825,8 +823,7 @@ namespace DataBurner
                 String strOption = string.Format(strFormat, strWord);
                 this.label_area_options.Text = strOption;
 
-                CapacityKind eAreaType2 = getCapacityKind();
-                updateCapacityTexts(eAreaType2);
+                updateCapacityTexts(getCapacityKind());
             }
 
             // This runs after the texts so the bar value is computed against the newly selected
@@ -851,7 +848,7 @@ namespace DataBurner
                 // runs. If it did not, the start and first-mark texts would stay at GetString9.
                 if (m_nAreaType == 0)
                 {
-                    int nSize = 700;
+                    int nSize = CD_700;
                     string strSize = string.Format(StringTable.GetString132(), nSize);
                     strStart = string.Format(strFormat, strSize);
                     // 0.88 matches the bar's first limit of 88. Example: 700 * 0.88 = 616, and the
@@ -962,27 +959,27 @@ namespace DataBurner
                 // Dvd9, Bd25, Bd50, Bd100. An unmatched kind leaves 0 and skips the division.
                 if (eKind == CapacityKind.Cd700)
                 {
-                    dCapacity = MITSUMI;
+                    dCapacity = CD_700;
                 }
                 else if (eKind == CapacityKind.Dvd5)
                 {
-                    dCapacity = CDR80;
+                    dCapacity = DVD_5;
                 }
                 else if (eKind == CapacityKind.Dvd9)
                 {
-                    dCapacity = CDR170;
+                    dCapacity = DVD_9;
                 }
                 else if (eKind == CapacityKind.Bd25)
                 {
-                    dCapacity = DVD_5;
+                    dCapacity = BD_25;
                 }
                 else if (eKind == CapacityKind.Bd50)
                 {
-                    dCapacity = DVD_9;
+                    dCapacity = BD_50;
                 }
                 else if (eKind == CapacityKind.Bd100)
                 {
-                    dCapacity = DVD_18;
+                    dCapacity = BD_100;
                 }
 
                 if (dCapacity > 0)
@@ -993,7 +990,7 @@ namespace DataBurner
                     total = (int)Math.Ceiling(nDataSize * 100 * 1 / dCapacity);
                     // Dividing by 1024 turns MiB into GiB for the label. Example: 2048 MiB shows
                     // as 2.
-                    strTotal = string.Format(StringTable.GetString150(), nDataSize / 1024, StringTable.GetString151());
+                    strTotal = string.Format(StringTable.GetString150(), nDataSize / BYTE_PER_KILOBYTE, StringTable.GetString151());
                 }
             }
 
@@ -1012,7 +1009,7 @@ namespace DataBurner
 
             if (eKind == CapacityKind.Cd700)
             {
-                return nFree >= 700;
+                return nFree >= CD_700;
             }
 
             long nRequired;
@@ -1153,7 +1150,7 @@ namespace DataBurner
                 string strText = StringTable.GetString9();
                 if (m_nAreaType == 0)
                 {
-                    int nSize = 700;
+                    int nSize = CD_700;
                     string strSize = string.Format(StringTable.GetString132(), nSize);
                     strText = string.Format(strFormat, strSize);
                 }
@@ -1243,20 +1240,20 @@ namespace DataBurner
         /// holds the folder Id, which the add, remove and reselect code look up later. The return
         /// value is always 0.
         /// </summary>
-        private int addTreeNode(ProjectFolder parent_list, TreeNode parent_node)
+        private int addTreeNode(ProjectFolder parent_folder, TreeNode parent_node)
         {
-            foreach (ProjectFolder list_0 in parent_list.Folders)
+            foreach (ProjectFolder child in parent_folder.Folders)
             {
-                string strVirtual = list_0.Name;
-                string strRealpath = list_0.Id;
+                string strName = child.Name;
+                string strId = child.Id;
 
-                TreeNode tn0 = parent_node.Nodes.Add(strVirtual);
-                tn0.Tag = strRealpath;
-                tn0.ImageIndex = 0;
+                TreeNode node = parent_node.Nodes.Add(strName);
+                node.Tag = strId;
+                node.ImageIndex = 0;
 
-                if (list_0.Folders.Count > 0)
+                if (child.Folders.Count > 0)
                 {
-                    addTreeNode(list_0, tn0);
+                    addTreeNode(child, node);
                 }
             }
 
@@ -1268,10 +1265,9 @@ namespace DataBurner
             this.treeview_virtual_path.Nodes.Clear();
 
             // A single root node is always present, even for an empty project.
-            TreeNode tn0 = this.treeview_virtual_path.Nodes.Add(StringTable.GetString149());
+            TreeNode node = this.treeview_virtual_path.Nodes.Add(StringTable.GetString149());
        
-            ProjectFolder list_root = m_vProject.project.Root;
-            addTreeNode(list_root, tn0);
+            addTreeNode(m_vProject.project.Root, node);
         }
 
         private void rebuildProjectTree(ProjectFolder root, string rootName)
@@ -1296,11 +1292,11 @@ namespace DataBurner
 
             tab1_imported_file_list.BeginUpdate();
             tab1_imported_file_list.Items.Clear();
-            foreach (ProjectFolder list_0 in folder.Folders)
+            foreach (ProjectFolder child in folder.Folders)
             {
-                ListViewItem item = tab1_imported_file_list.Items.Add(list_0.Name, 0);
-                item.SubItems.Add(string.Format(StringTable.GetString11(), getFolderSize(list_0)));
-                item.Tag = list_0.Id;
+                ListViewItem item = tab1_imported_file_list.Items.Add(child.Name, 0);
+                item.SubItems.Add(string.Format(StringTable.GetString11(), getFolderSize(child)));
+                item.Tag = child.Id;
             }
 
             foreach (ProjectFile file in folder.Files)
@@ -1324,15 +1320,15 @@ namespace DataBurner
                 nSize += new FileInfo(file.Path).Length;
             }
 
-            foreach (ProjectFolder list_0 in folder.Folders)
+            foreach (ProjectFolder child in folder.Folders)
             {
-                nSize += getFolderSize(list_0);
+                nSize += getFolderSize(child);
             }
 
             return nSize;
         }
 
-        private void handleRequestAppendToTree(string Path)
+        private void handleRequestAppendToTree(string strPath)
         {
             TreeNode parent_node = this.treeview_virtual_path.SelectedNode;
 
@@ -1340,33 +1336,29 @@ namespace DataBurner
             // value as the parent id.
             if (parent_node == null)
             {
-                string string_empty = StringTable.GetString9();
-                m_vProject.AddFile(string_empty, Path);
+                m_vProject.AddFile(StringTable.GetString9(), strPath);
             }
             else
             {
                 // The node's Tag is the parent folder id set in addTreeNode. The root node has no
                 // Tag, so it passes null.
-                string str_tag_real = (parent_node.Tag as string);
-                m_vProject.AddFile(str_tag_real, Path);
+                m_vProject.AddFile(parent_node.Tag as string, strPath);
             }
 
             updateImportedFileListView();
         }
 
-        private void createFolderImportedFileList(string Path)
+        private void createFolderImportedFileList(string strPath)
         {
             TreeNode parent_node = this.treeview_virtual_path.SelectedNode;
 
             if (parent_node == null)
             {
-                string string_empty = StringTable.GetString9();
-                m_vProject.AddFolder(string_empty, Path);
+                m_vProject.AddFolder(StringTable.GetString9(), strPath);
             }
             else
             {
-                string str_tag_real = (parent_node.Tag as string);
-                m_vProject.AddFolder(str_tag_real, Path);
+                m_vProject.AddFolder(parent_node.Tag as string, strPath);
             }
 
             // Adding a folder changes the tree, so the tree is rebuilt before the list. Adding
@@ -1393,8 +1385,8 @@ namespace DataBurner
         {
             if (FolderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
-                string strDirecotry = FolderBrowserDialog1.SelectedPath;
-                createFolderImportedFileList(strDirecotry);
+                string strDirectory = FolderBrowserDialog1.SelectedPath;
+                createFolderImportedFileList(strDirectory);
                 updateIsoSize();
             }
         }
@@ -1405,41 +1397,41 @@ namespace DataBurner
             {
                 // The current folder is remembered by id because rebuilding the tree discards
                 // every node, including the selected one.
-                string strVirtualPathFromRoot = null;
+                string strSelectedId = null;
                 if (this.treeview_virtual_path.SelectedNode != null)
                 {
-                    strVirtualPathFromRoot = this.treeview_virtual_path.SelectedNode.Tag as string;
+                    strSelectedId = this.treeview_virtual_path.SelectedNode.Tag as string;
                 }
 
                 foreach (ListViewItem selitem in tab1_imported_file_list.SelectedItems)
                 {
                     if (selitem != null)
                     {
-                        string strVirtualPath = (selitem.Tag as string);
-                        if ( strVirtualPath != null)
+                        string strId = (selitem.Tag as string);
+                        if ( strId != null)
                         {
                             // Each id is tried both as a file and as a folder. An id matching
                             // neither is skipped silently.
-                            if (m_vProject.FindFileById(strVirtualPath, m_vProject.project.Root) != null)
+                            if (m_vProject.FindFileById(strId, m_vProject.project.Root) != null)
                             {
-                                m_vProject.RemoveRootFile(strVirtualPath);
+                                m_vProject.RemoveRootFile(strId);
                                 updateImportedFileListView();
                             }
 
-                            if (m_vProject.FindFolderById(strVirtualPath, m_vProject.project.Root) != null)
+                            if (m_vProject.FindFolderById(strId, m_vProject.project.Root) != null)
                             {
-                                m_vProject.RemoveRootFolder(strVirtualPath);
+                                m_vProject.RemoveRootFolder(strId);
                             }
                         }
                     }
                 }
 
                 updateImportedFileList();
-                if (strVirtualPathFromRoot != null)
+                if (strSelectedId != null)
                 {
                     // Reselecting raises AfterSelect, which refreshes the list for that folder. If
                     // the folder was removed, nothing is selected.
-                    searchAndSetVirtualPath(strVirtualPathFromRoot, this.treeview_virtual_path.Nodes);
+                    selectNodeById(strSelectedId, this.treeview_virtual_path.Nodes);
                 }
 
                 updateImportedFileListView();
@@ -1458,22 +1450,23 @@ namespace DataBurner
         }
 
         /// <summary>
-        /// This is a depth-first search that selects the first node whose Tag equals s. It returns
-        /// false when no node matches, including when s is null and no node has a null Tag.
+        /// This is a depth-first search that selects the first node whose Tag equals strId. It
+        /// returns false when no node matches, including when strId is null and no node has a null
+        /// Tag.
         /// </summary>
-        private bool searchAndSetVirtualPath(string s, TreeNodeCollection nodes)
+        private bool selectNodeById(string strId, TreeNodeCollection nodes)
         {
             foreach (TreeNode n in nodes)
             {
-                string strRealname = (n.Tag as string);
+                string strTag = (n.Tag as string);
 
-                if (s == strRealname)
+                if (strId == strTag)
                 {
                     this.treeview_virtual_path.SelectedNode = n;
                     return true;
                 }
 
-                if (searchAndSetVirtualPath(s, n.Nodes))
+                if (selectNodeById(strId, n.Nodes))
                 {
                     return true;
                 }
@@ -1494,14 +1487,14 @@ namespace DataBurner
                 if (listviewitem != null)
                 {
                     /* Check Tag */
-                    string strVirtual_path_from_root = listviewitem.Tag as string;
-                    if (strVirtual_path_from_root != null)
+                    string strId = listviewitem.Tag as string;
+                    if (strId != null)
                     {
                         // The lookup result is discarded and does not affect navigation.
-                        m_vProject.FindFileById(strVirtual_path_from_root, m_vProject.project.Root);
+                        m_vProject.FindFileById(strId, m_vProject.project.Root);
 
-                        if (m_vProject.FindFolderById(strVirtual_path_from_root, m_vProject.project.Root) != null
-                            && searchAndSetVirtualPath(strVirtual_path_from_root, this.treeview_virtual_path.Nodes))
+                        if (m_vProject.FindFolderById(strId, m_vProject.project.Root) != null
+                            && selectNodeById(strId, this.treeview_virtual_path.Nodes))
                         {
                             updateImportedFileListView();
                         }
@@ -1510,7 +1503,7 @@ namespace DataBurner
             }
         }
 
-        private async void handleRequestCancelBurn()
+        private void handleRequestCancelBurn()
         {
             // A non-zero result from requestCancelBurn means the cancel failed. The form then
             // stays in the burning state.
@@ -1595,9 +1588,9 @@ namespace DataBurner
                 }
             }
 
-            foreach (ProjectFolder list_0 in folder.Folders)
+            foreach (ProjectFolder child in folder.Folders)
             {
-                if (!m_vBurner.CreateDirectory(list_0.Name, strPath) || !addFolderToBurner(list_0, strPath + list_0.Name + StringTable.GetString10()))
+                if (!m_vBurner.CreateDirectory(child.Name, strPath) || !addFolderToBurner(child, strPath + child.Name + StringTable.GetString10()))
                 {
                     return false;
                 }
@@ -1701,7 +1694,7 @@ namespace DataBurner
             AppContext.GetInstance().ShowMessage(string.Format(strFormat, strMedia, dUsed, dFree, strErasable));
         }
 
-        private void handleRequsetSettings()
+        private void handleRequestSettings()
         {
             FormSettings form_settings = new FormSettings();
             form_settings.ShowDialog();
@@ -1952,16 +1945,14 @@ namespace DataBurner
             // before reading the capacity kind.
             radio_dvd_5.Checked = true;
             radio_dvd_9.Checked = false;
-            CapacityKind eKind = getCapacityKind();
-            updateCapacityTexts(eKind);
+            updateCapacityTexts(getCapacityKind());
         }
 
         private void radio_dvd_9_Click(object sender, EventArgs e)
         {
             radio_dvd_5.Checked = false;
             radio_dvd_9.Checked = true;
-            CapacityKind eKind = getCapacityKind();
-            updateCapacityTexts(eKind);
+            updateCapacityTexts(getCapacityKind());
         }
 
         private void radio_bd_25_Click(object sender, EventArgs e)
@@ -1969,8 +1960,7 @@ namespace DataBurner
             radio_bd_25.Checked = true;
             radio_bd_50.Checked = false;
             radio_bd_100.Checked = false;
-            CapacityKind eKind = getCapacityKind();
-            updateCapacityTexts(eKind);
+            updateCapacityTexts(getCapacityKind());
         }
 
         private void radio_bd_50_Click(object sender, EventArgs e)
@@ -1978,8 +1968,7 @@ namespace DataBurner
             radio_bd_25.Checked = false;
             radio_bd_50.Checked = true;
             radio_bd_100.Checked = false;
-            CapacityKind eKind = getCapacityKind();
-            updateCapacityTexts(eKind);
+            updateCapacityTexts(getCapacityKind());
         }
 
         private void radio_bd_100_Click(object sender, EventArgs e)
@@ -1987,16 +1976,14 @@ namespace DataBurner
             radio_bd_25.Checked = false;
             radio_bd_50.Checked = false;
             radio_bd_100.Checked = true;
-            CapacityKind eKind = getCapacityKind();
-            updateCapacityTexts(eKind);
+            updateCapacityTexts(getCapacityKind());
         }
 
         private void cbox_burning_area_list_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            // The area list also changes from code in updateCaptionAreaCombo, and that path
+            // The area list also changes from code in updateAreaCombo, and that path
             // reaches this handler as well.
-            MediaKind areaType = getCurrentAreaType();
-            updateAdditionalOptions(areaType);
+            updateAdditionalOptions(getCurrentAreaType());
         }
 
         private void cbox_device_list_SelectedValueChanged(object sender, EventArgs e)
@@ -2023,8 +2010,8 @@ namespace DataBurner
                 // The burn target is set before the combos refresh, because both refreshes read
                 // it.
                 m_vBurner.SelectBurnDevice(strDevice);
-                updateDeviceCombo();
-                updateCaptionAreaCombo();
+                updateTargetControls();
+                updateAreaCombo();
             }
         }
 
@@ -2079,7 +2066,7 @@ namespace DataBurner
 
         private void ms_menu_item_settings_Click(object sender, EventArgs e)
         {
-            handleRequsetSettings();
+            handleRequestSettings();
         }
 
         private void ms_menu_item_erase_cd_Click(object sender, EventArgs e)
@@ -2189,7 +2176,7 @@ namespace DataBurner
 
         private void tool_settings_Click(object sender, EventArgs e)
         {
-            handleRequsetSettings();
+            handleRequestSettings();
         }
 
         private void tool_license_Click(object sender, EventArgs e)
@@ -2256,8 +2243,7 @@ namespace DataBurner
             }
 
             // The capacity texts are refreshed on every tab switch, which also recomputes the bar.
-            CapacityKind eKind = getCapacityKind();
-            updateCapacityTexts(eKind);
+            updateCapacityTexts(getCapacityKind());
         }
 
         private void timer_main_Tick(object sender, EventArgs e)
