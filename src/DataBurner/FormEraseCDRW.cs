@@ -70,8 +70,8 @@ namespace DataBurner
                 App.Startup.AppContext.GetInstance().ShowMessage(text);
                 return;
             }
-            string ErrorID = App.Startup.AppContext.GetInstance().GetMessage(StringTable.GetString97());
-            App.Startup.AppContext.GetInstance().ShowMessage(ErrorID);
+            string message = App.Startup.AppContext.GetInstance().GetMessage(StringTable.GetString97());
+            App.Startup.AppContext.GetInstance().ShowMessage(message);
         }
 
         private void btnOk_Click(object sender, System.EventArgs e)
@@ -80,9 +80,7 @@ namespace DataBurner
             // back.
             if (BurnController != null && eraseState == App.Startup.EraseState.Idle)
             {
-                bool erasable = ckbEraseVerify.Checked;
-                bool erasable2 = ckbTestErase.Checked;
-                if (!BurnController.burner.Erase(erasable, erasable2))
+                if (!BurnController.burner.Erase(ckbEraseVerify.Checked, ckbTestErase.Checked))
                 {
                     BurnController.ShowLastError();
                 }
