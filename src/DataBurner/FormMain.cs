@@ -1262,12 +1262,8 @@ namespace DataBurner
 
         private void updateImportedFileList()
         {
-            this.treeview_virtual_path.Nodes.Clear();
-
             // A single root node is always present, even for an empty project.
-            TreeNode node = this.treeview_virtual_path.Nodes.Add(StringTable.GetString149());
-       
-            addTreeNode(m_vProject.project.Root, node);
+            rebuildProjectTree(m_vProject.project.Root, StringTable.GetString149());
         }
 
         private void rebuildProjectTree(ProjectFolder root, string rootName)
